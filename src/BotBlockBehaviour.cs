@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class BotBlockBehaviour : StateMachineBehaviour
+{
+    /// <summary>
+    /// Block is reapplied every frame this state is active; OnStateExit clears it.
+    /// </summary>
+    public override void OnStateUpdate(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
+    {
+        var mask = animator.transform.parent.GetComponent<BotScript>();
+
+        // Skips parents that carry no BotScript.
+        if (!mask)
+        {
+            return;
+        }
+
+        mask.SetBlock();
+    }
+
+    public override void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
+    {
+        var mask = animator.transform.parent.GetComponent<BotScript>();
+
+        if (!mask)
+        {
+            return;
+        }
+
+        mask.RemoveBlock();
+    }
+}
