@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class MButton : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+}

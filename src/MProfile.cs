@@ -1,0 +1,4 @@
+public class MProfile
+{
+	public bool IsRounds;
+}
