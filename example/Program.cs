@@ -34,6 +34,7 @@ public class Scene
 		bot.gameObject.AddComponent<BotScript>();
 		bot.Anim = botAnimator = Animator(new GameObject(), "Punch", "Kick", "Uppercut", "Damage", "Damage2", "MidDamage", "Block");
 		botAnimator.transform.parent = bot.transform;
+		SoundManagerScript.Instance = null;
 		sounds = Make<SoundManagerScript>();
 		sounds.HitSounds = new[] { Sound(), Sound() };
 		sounds.DeathSound = Sound(); sounds.BigComboSound = Sound(); sounds.SmallComboSound = Sound();

@@ -6,7 +6,7 @@ public class SoundManagerScript : MonoBehaviour {
 
     void Awake(){
         // The static Play methods read this field, so they work only after Awake has run.
-        Instance = this;
+        if (!Instance) Instance = this;
     }
 
 	public MSound[] HitSounds;
@@ -18,7 +18,7 @@ public class SoundManagerScript : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		DontDestroyOnLoad(gameObject);
+		if (Instance == this) DontDestroyOnLoad(gameObject);
 	}
 
     public static void PlayHitSound()

@@ -9,7 +9,6 @@ public class Object
 {
 	public static implicit operator bool(Object exists) => exists is not null;
 
-	// Nothing is unloaded here.
 	public static void DontDestroyOnLoad(Object target) { }
 }
 

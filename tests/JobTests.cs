@@ -68,5 +68,9 @@ public class JobTests
 	public void PlayModesSetRoundsAndLoadLevelOne() => Assert.Equal("True 1; False 1", s.PlayModes());
 
 	[Fact]
-	public void EachPlayMethodPlaysItsOwnSound() => Assert.Matches("^(True False|False True)( True){5}$", s.Sounds());
+	public void EachPlayMethodPlaysItsOwnSound()
+	{
+		s.Make<SoundManagerScript>().gameObject.SendMessage("Awake");
+		Assert.Matches("^(True False|False True)( True){5}$", s.Sounds());
+	}
 }
