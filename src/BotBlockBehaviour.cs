@@ -7,26 +7,26 @@ public class BotBlockBehaviour : StateMachineBehaviour
     /// </summary>
     public override void OnStateUpdate(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
     {
-        var mask = animator.transform.parent.GetComponent<BotScript>();
+        var bot = animator.transform.parent.GetComponent<BotScript>();
 
         // Skips parents that carry no BotScript.
-        if (!mask)
+        if (!bot)
         {
             return;
         }
 
-        mask.SetBlock();
+        bot.SetBlock();
     }
 
     public override void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
     {
-        var mask = animator.transform.parent.GetComponent<BotScript>();
+        var bot = animator.transform.parent.GetComponent<BotScript>();
 
-        if (!mask)
+        if (!bot)
         {
             return;
         }
 
-        mask.RemoveBlock();
+        bot.RemoveBlock();
     }
 }
