@@ -3,18 +3,18 @@ using UnityEngine;
 public class AnimatorControllerScript : MonoBehaviour
 {
     public Animator Anim;
-    AnimatorControllerParameter[] _animParamsHashes;
+    AnimatorControllerParameter[] _animParams;
 
     private void Start()
     {
-        _animParamsHashes = Anim.parameters;
+        _animParams = Anim.parameters;
     }
 
     public void DoAction(int index)
     {
         // index is a position in the Animator's parameter list, so reordering the controller's
         // parameters changes which trigger fires.
-        Anim.SetTrigger(_animParamsHashes[index].nameHash);
+        Anim.SetTrigger(_animParams[index].nameHash);
     }
 
     public void GetDamage()
